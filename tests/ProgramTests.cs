@@ -17,7 +17,11 @@ public class ProgramTests
     public void EncPrintsAesEcbBase64() => Assert.Equal("dImt2pa7nDD7STLgdzFXGg==", Run("enc", "hello world"));
 
     [Fact]
-    public void DecPrintsText() => Assert.Equal("hello world", Run("dec", "dImt2pa7nDD7STLgdzFXGg=="));
+    public void DecPrintsText()
+    {
+        Assert.Equal("hello world", Run("dec", "dImt2pa7nDD7STLgdzFXGg=="));
+        Assert.Equal("café", Run("dec", Run("enc", "café")));
+    }
 
     [Fact]
     public void UnknownCommandPrintsNothing() => Assert.Equal("", Run("x", "hello"));
